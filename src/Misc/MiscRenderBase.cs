@@ -182,7 +182,7 @@ namespace Infragistics.WebUI.Misc
 			{
 				// These region keys get no id-prefixed class outside design mode; only their
 				// default class and CssClass are added.
-				if(!this.IsDesignMode && 
+				if(this.IsDesignMode || 
 						!regionKey.Equals("hdrxpnd")
 					&& !regionKey.Equals("hdrclps")
 					&& !regionKey.Equals("hdrhovr")
