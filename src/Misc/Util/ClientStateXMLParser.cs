@@ -127,7 +127,7 @@ namespace Infragistics.WebUI.Misc.Util
 				{
 					// Child elements name sub-objects; their current value is fetched and filled
 					// in place, so the property must already hold an instance.
-					ProcessXmlData(control, childnode, childDesc.GetValue(currentObj) );
+					ProcessXmlData(control, childnode, childDesc.GetValue(currentObj), ignoreCase );
 				}
 			}
 		}
