@@ -81,7 +81,7 @@ namespace Fensarix.WebUI.Misc.Tests
 		}
 
 		[Fact]
-		public void ExcludedRegionsGetThePrefixedNameOnlyInDesignMode()
+		public void ExcludedRegionsAndDefaultsGetThePrefixedNameOnlyInDesignMode()
 		{
 			foreach ( bool designMode in new[] { false, true } )
 			{
@@ -91,6 +91,11 @@ namespace Fensarix.WebUI.Misc.Tests
 
 				Assert.Equal( designMode ? "a1gridxpnl mine" : "mine", renderer.Resolve( "pnl" ) );
 				Assert.Equal( "", renderer.Resolve( "hdr" ) );
+
+				renderer.Classes["default_ctl"].Style.ForeColor = Color.Blue;
+				Assert.Equal( designMode ? "a1gridx a1gridxctl mine" : "a1gridxctl mine", renderer.Resolve( "ctl" ) );
+				if ( designMode )
+					Assert.Contains( ".a1gridx {color:Blue;} ", renderer.RegisterAllCssClasses() );
 			}
 		}
 

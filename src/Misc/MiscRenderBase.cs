@@ -171,10 +171,10 @@ namespace Infragistics.WebUI.Misc
 		{
 			StringBuilder sb = new StringBuilder();
 
-			// start with the default for this attribute
+			// start with the default for this attribute; design mode writes it with the id prefix
 			CssStyleClass csc = Classes["default_" + regionKey];
 			if (csc != null)
-				sb.Append( csc.Name );
+				sb.Append( (this.IsDesignMode ? GetWebSafeUniqueID() : string.Empty) + csc.Name );
 
 			// now add the custom class if it's been set
 			csc =  Classes[regionKey];
