@@ -55,9 +55,7 @@ namespace Infragistics.WebUI.Misc
 				return "";
 
 			//get all the css rules for the client side into one string
-			string ret = GetAllClassesAndRegisterGenerics();
-
-			return ret;
+			return GetAllClassesAndRegisterGenerics();
 		}
 
 		protected internal virtual void RegisterGeneralJavaScript()
@@ -193,7 +191,7 @@ namespace Infragistics.WebUI.Misc
 				}
 			
 				if(csc.Style != null)
-					sb.Append( " ").Append( ((System.Web.UI.WebControls.Style)csc.Style).CssClass );
+					sb.Append( " ").Append( csc.Style.CssClass );
 			}
 			
 			return sb.ToString().Trim();

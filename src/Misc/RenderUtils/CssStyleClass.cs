@@ -88,8 +88,7 @@ namespace Infragistics.WebUI.Misc.RenderUtils
 
 		private PropertyDescriptorCollection GetPropertyDescriptorCollection()
 		{
-			PropertyDescriptorCollection retProps = null;
-			retProps = TypeDescriptor.GetProperties( style );
+			PropertyDescriptorCollection retProps = TypeDescriptor.GetProperties( style );
 
 			if ( attributes != null && attributes.Length > 0 )
 			{
