@@ -19,14 +19,14 @@ internal class AssemblyRef
 	const string AssemblyVersionString = "Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb";
 
 	// Misc control design time
-	public const string PanelDesigner = "Infragistics.WebUI.Misc.Design.PanelDesigner, " + "Fensarix.WebUI.Misc.v14.1.Design" + ", " + AssemblyVersionString;
+	public const string PanelDesigner = "Infragistics.WebUI.Misc.Design.PanelDesigner, " + DesignerAssembly;
 	public const string WebCallBackPanelDesigner =
-		"Infragistics.WebUI.Misc.Design.WebCallBackPanelDesigner, " + "Fensarix.WebUI.Misc.v14.1.Design" + ", " + AssemblyVersionString;
+		"Infragistics.WebUI.Misc.Design.WebCallBackPanelDesigner, " + DesignerAssembly;
 
 	// Design assembly
-	public const string DesignerAssembly="Fensarix.WebUI.Misc.v14.1.Design" + ", " + AssemblyVersionString;
+	public const string DesignerAssembly="Fensarix.WebUI.Misc.v14.1.Design, " + AssemblyVersionString;
 
-	public const string Design="Fensarix.WebUI.Design.v14.1" + ", " + AssemblyVersionString;
+	public const string Design="Fensarix.WebUI.Design.v14.1, " + AssemblyVersionString;
 
 	// localization resources
 	public const string BaseResourceName = "Infragistics.WebUI.Misc.Strings";
